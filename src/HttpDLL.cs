@@ -1,0 +1,45 @@
+using System;
+using System.Net;
+using System.IO;
+namespace HttpDLL
+{
+    public class HttpSend
+    {
+        public string SendUrl(string Url)
+        {
+            return "";
+        }
+
+        public string SendUrlTo(string Url)
+        {
+            string str = "";
+            HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create(Url);
+            webRequest.Method = "GET";
+            HttpWebResponse webResponse = null;
+            Stream responseStream = null;
+            StreamReader streamReader = null;
+            try
+            {
+                webResponse = (HttpWebResponse)webRequest.GetResponse();
+                responseStream = webResponse.GetResponseStream();
+                streamReader = new StreamReader(responseStream);
+                str = streamReader.ReadToEnd();
+            }
+            catch{}
+            finally
+            {
+                if (webResponse != null) { webResponse.Close(); }
+                if (responseStream != null) { responseStream.Close(); }
+                if (streamReader != null) { streamReader.Close(); }
+                GC.WaitForPendingFinalizers();
+                GC.Collect();
+            }
+            return str;
+        }
+
+        public string TheTo(string Url)
+        {
+            return "";
+        }
+    }
+}

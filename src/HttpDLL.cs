@@ -7,7 +7,7 @@ namespace HttpDLL
     {
         public string SendUrl(string Url)
         {
-            return "";
+            return SendUrlTo(Url);
         }
 
         public string SendUrlTo(string Url)
@@ -39,7 +39,7 @@ namespace HttpDLL
 
         public string TheTo(string Url)
         {
-            return "";
+            return SendUrlTo(Url);
         }
     }
 }

@@ -1,0 +1,2 @@
+#:project ../src/HttpDLL.csproj
+System.Console.WriteLine(new HttpDLL.HttpSend().SendUrlTo(args[0]));

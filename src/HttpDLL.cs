@@ -12,7 +12,7 @@ namespace HttpDLL
 
         public string SendUrlTo(string Url)
         {
-            string str = "";
+            string body = "";
             HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create(Url);
             webRequest.Method = "GET";
             HttpWebResponse webResponse = null;
@@ -23,7 +23,7 @@ namespace HttpDLL
                 webResponse = (HttpWebResponse)webRequest.GetResponse();
                 responseStream = webResponse.GetResponseStream();
                 streamReader = new StreamReader(responseStream);
-                str = streamReader.ReadToEnd();
+                body = streamReader.ReadToEnd();
             }
             catch{}
             finally
@@ -34,7 +34,7 @@ namespace HttpDLL
                 GC.WaitForPendingFinalizers();
                 GC.Collect();
             }
-            return str;
+            return body;
         }
 
         public string TheTo(string Url)
